@@ -278,6 +278,17 @@ namespace MainProject
 				App.SQL.Execute("UPDATE Utenti SET Data_Nascita = NULL WHERE idUtente = @id",
 				new SQLiteParameter("id", id));
 			}
+			// attributi utente
+			App.SQL.Execute("UPDATE Utenti SET Attr01=@a1, Attr02=@a2, Attr03=@a3, Attr04=@a4, Attr05=@a5, Attr06=@a6, Attr07=@a7, Attr08=@a8 WHERE idUtente = @id",
+				new SQLiteParameter("id", id),
+				new SQLiteParameter("a1", txtAttr01.Text),
+				new SQLiteParameter("a2", txtAttr02.Text),
+				new SQLiteParameter("a3", txtAttr03.Text),
+				new SQLiteParameter("a4", txtAttr04.Text),
+				new SQLiteParameter("a5", txtAttr05.Text),
+				new SQLiteParameter("a6", txtAttr06.Text),
+				new SQLiteParameter("a7", txtAttr07.Text),
+				new SQLiteParameter("a8", txtAttr08.Text));
 			// aggiorno indici fulltext
 			SetStatusLabel("Rigenero indici Full-Text...");
 			// Rebuilds the full-text index after names or contacts change. The search in
@@ -333,6 +344,10 @@ namespace MainProject
 					txtCellulare1.Text = reader.GetS("CELL1");
 					txtCellulare2.Text = reader.GetS("CELL2");
 					txtEmail.Text = reader.GetS("EMAIL");
+					// attributi utente
+					string[] attr = App.SQL.GetMS("SELECT Attr01, Attr02, Attr03, Attr04, Attr05, Attr06, Attr07, Attr08 FROM Utenti WHERE idUtente = @id", new SQLiteParameter("id", id));
+					for (int i = 0; i < 8; i++)
+						tabUtenti.Controls["txtAttr" + (i + 1).ToString("00")].Text = attr[i];
 					// data di nascita
 					if (reader.IsDBNull(reader.GetOrdinal("DATA_NASCITA")))
 					{
@@ -372,6 +387,8 @@ namespace MainProject
 					txtCellulare1.Text = string.Empty;
 					txtCellulare2.Text = string.Empty;
 					txtEmail.Text = string.Empty;
+					for (int i = 1; i <= 8; i++)
+						tabUtenti.Controls["txtAttr" + i.ToString("00")].Text = string.Empty;
 					dtDataNascita.Checked = false;
 				}
 				reader.Close();

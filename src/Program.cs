@@ -1,14 +1,11 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using SQL;
 using System.IO;
 using System.Data.SQLite;
 using System.Threading;
 using System.Diagnostics;
 using System.Globalization;
-using Gymmi;
-using Gymmi.Backup;
 
 namespace MainProject
 {
@@ -105,7 +102,7 @@ namespace MainProject
                 // Each step reads the stored version and bumps it at the end, so steps run in
                 // order and each runs once.
                 App.SQL.Execute("UPDATE Prog_Abbonamenti SET Durata_Um = 1");
-                App.SQL.SessionUpdateLong("DatabaseVer", 1);
+                App.SQL.SessionUpdateLong("DatabaseVer", 1, true);
             }
             if (App.SQL.SessionGetLong("DatabaseVer", 0) == 1)
             {
@@ -117,7 +114,7 @@ namespace MainProject
                 // A content-linked FTS table starts empty; rebuild fills it from existing Utenti
                 // rows.
                 App.SQL.Execute("INSERT INTO UTENTI_FT(UTENTI_FT) VALUES ('rebuild')");
-                App.SQL.SessionUpdateLong("DatabaseVer", 2);
+                App.SQL.SessionUpdateLong("DatabaseVer", 2, true);
             }
         }
     }

@@ -68,6 +68,7 @@ namespace MainProject
             // App.FaListaFoto entries are reused as they are.
             if (App.FaListaRigenera)
             {
+                App.FaListaFoto.Clear();
 
                 sql  = " SELECT IDUtente, Cognome || ' ' || Nome as NOMINATIVO, Genere ";
                 sql += " FROM Utenti ";

@@ -30,8 +30,8 @@ namespace MainProject.Controls
 
             ColumnClick += new ColumnClickEventHandler(OnColumnClick);
 
-            // The column sorter is attached only when Sorting is already set at construction time.
-            if (Sorting != SortOrder.None) ListViewItemSorter = lvwColumnSorter;
+            // The column sorter is attached at the first header click, so a list that was never
+            // clicked keeps the order its query gave.
 
             // itmX remembers the item at the top-left corner, used to detect when the visible top
             // row changes.
@@ -59,6 +59,7 @@ namespace MainProject.Controls
             else                                               lvwColumnSorter.Order = SortOrder.Ascending;
 
             // Perform the sort with these new sort options.
+            ob.ListViewItemSorter = lvwColumnSorter;
             ob.Sort();
         }
 
