@@ -175,7 +175,7 @@ namespace MainProject
             }
             else
                 SQL.Execute("INSERT INTO Cassa (Importo, Causale, Data, Tipo_Pagamento, idUtente, data_umod, op_umod) VALUES (@importo, @causale, @data, @pag, @idutente, datetime('now', 'localtime'), @op)",
-                new SQLiteParameter("importo", importo), new SQLiteParameter("causale", causale), new SQLiteParameter("data", data), new SQLiteParameter("pag", tipoPagamento), new SQLiteParameter("idUtente", idUtente),
+                new SQLiteParameter("importo", importo), new SQLiteParameter("causale", causale), new SQLiteParameter("data", data), new SQLiteParameter("pag", tipoPagamento), new SQLiteParameter("idutente", idUtente),
                 new SQLiteParameter("op", User.Name));
             return true;
         }

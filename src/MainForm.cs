@@ -595,7 +595,7 @@ namespace MainProject
 			// salvo ABBONAMENTO in DB
 			long ins = App.SQL.GetL("INSERT INTO Abbonamenti (IDUtente, idAbbonamento, data_inizio, data_fine, Costo, Note, data_umod, op_umod) VALUES (@idute, @idabbo,  @inizio, @fine, @costo, @note, datetime('now', 'localtime'), @op)",
 				new SQLiteParameter("idute", ID),
-				new SQLiteParameter("idAbbo", cbItem.ID),
+				new SQLiteParameter("idabbo", cbItem.ID),
 				new SQLiteParameter("inizio", dtAbboDal.Value),
 				new SQLiteParameter("fine", dtAbboAl.Value),
 				new SQLiteParameter("costo", costo),

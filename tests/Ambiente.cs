@@ -112,7 +112,7 @@ namespace Gymmi.Tests
 				if (f.GetType().Name == "MessageBoxForm")
 				{
 					Messaggi.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-					f.DialogResult = (f.Controls.OfType<Button>().Count() > 1) ? Risposta : DialogResult.OK;
+					f.DialogResult = Risposta;
 					return;
 				}
 			}
