@@ -35,6 +35,9 @@ namespace Gymmi.Tests
 
 		public static readonly Type Programma = typeof(App).Assembly.GetType("MainProject.Program");
 
+		/// <summary>Application.ProductVersion come la vede il codice di Gymmi.</summary>
+		public static readonly string Versione = typeof(App).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
+
 		public static string Cartella { get { return Application.StartupPath; } }
 
 		public static string Log { get { return Path.Combine(Cartella, "Log", "application.txt"); } }

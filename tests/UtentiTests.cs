@@ -62,6 +62,23 @@ namespace Gymmi.Tests
 		}
 
 		[Fact]
+		public void Clic_sull_intestazione_ordina_la_colonna_nei_due_versi()
+		{
+			Utente("Verdi", "Luca");
+			Utente("Bianchi", "Zoe");
+			Utente("Rossi", "Anna");
+			Menu("tsVisualizzaUtenti");
+			var lista = Campo<ListViewEx>(Utenti, "lvUtenti");
+			Assert.Equal(new[] { "Bianchi", "Rossi", "Verdi" }, Righe().Select(r => r[0]));
+
+			var clic = typeof(ListView).GetMethod("OnColumnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(ColumnClickEventArgs) }, null);
+			clic.Invoke(lista, new object[] { new ColumnClickEventArgs(1) });
+			Assert.Equal(new[] { "Anna", "Luca", "Zoe" }, Righe().Select(r => r[1]));
+			clic.Invoke(lista, new object[] { new ColumnClickEventArgs(1) });
+			Assert.Equal(new[] { "Zoe", "Luca", "Anna" }, Righe().Select(r => r[1]));
+		}
+
+		[Fact]
 		public void Nuovo_salva_e_rilegge_tutti_i_campi_poi_elimina()
 		{
 			long altro = Utente("Aaa", "Primo");
