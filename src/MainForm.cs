@@ -346,8 +346,8 @@ namespace MainProject
 					txtEmail.Text = reader.GetS("EMAIL");
 					// attributi utente
 					string[] attr = App.SQL.GetMS("SELECT Attr01, Attr02, Attr03, Attr04, Attr05, Attr06, Attr07, Attr08 FROM Utenti WHERE idUtente = @id", new SQLiteParameter("id", id));
-					for (int i = 0; i < 8; i++)
-						tabUtenti.Controls["txtAttr" + (i + 1).ToString("00")].Text = attr[i];
+					for (int i = 1; i <= 8; i++)
+						tabUtenti.Controls["txtAttr" + i.ToString("00")].Text = attr[i - 1];
 					// data di nascita
 					if (reader.IsDBNull(reader.GetOrdinal("DATA_NASCITA")))
 					{
