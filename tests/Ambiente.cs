@@ -85,9 +85,11 @@ namespace Gymmi.Tests
 			return (T)form.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
 		}
 
-		public static long Id(string sql, params SQLiteParameter[] p)
+		/// <summary>I testi delle righe di un elenco, colonna per colonna.</summary>
+		public static string[][] Righe(ListView lista)
 		{
-			return App.SQL.GetL(sql, p);
+			return lista.Items.Cast<ListViewItem>()
+				.Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray();
 		}
 	}
 

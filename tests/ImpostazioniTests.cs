@@ -13,8 +13,7 @@ namespace Gymmi.Tests
 	{
 		static string[][] Righe(Form f, string lista)
 		{
-			return Campo<ListViewEx>(f, lista).Items.Cast<ListViewItem>()
-				.Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray();
+			return Ambiente.Righe(Campo<ListViewEx>(f, lista));
 		}
 
 		static void Imposta(Form f, string desc, string costo, string durata, int unita)

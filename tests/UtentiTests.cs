@@ -24,8 +24,7 @@ namespace Gymmi.Tests
 
 		string[][] Righe()
 		{
-			return Campo<ListViewEx>(Utenti, "lvUtenti").Items.Cast<ListViewItem>()
-				.Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray();
+			return Ambiente.Righe(Campo<ListViewEx>(Utenti, "lvUtenti"));
 		}
 
 		void Seleziona(long id)
