@@ -60,11 +60,17 @@ namespace Gymmi.Tests
 		public static void Avvia(long permAdv = 1)
 		{
 			System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+			Apri(NuovoDatabase(Path.Combine(Cartella, "prova.sqlite")));
+			App.User = new Operatore(1, "admin", 1, permAdv);
+		}
+
+		/// <summary>Connessione, impostazioni e aggiornamento dello schema, come all'avvio.</summary>
+		public static void Apri(string file)
+		{
 			App.SQL = new cSQLite();
-			Assert.True(App.SQL.Connect(NuovoDatabase(Path.Combine(Cartella, "prova.sqlite"))));
+			Assert.True(App.SQL.Connect(file));
 			App.SQL.SessionLoad();
 			Privato(Programma, null, "AggiornaStrutturaDatabase");
-			App.User = new Operatore(1, "admin", 1, permAdv);
 		}
 
 		public static object Privato(Type tipo, object istanza, string metodo, params object[] argomenti)

@@ -94,10 +94,7 @@ namespace Gymmi.Tests
 
 			// secondo avvio sullo stesso database
 			File.Delete(Log);
-			App.SQL = new cSQLite();
-			Assert.True(App.SQL.Connect(file));
-			App.SQL.SessionLoad();
-			Privato(Programma, null, "AggiornaStrutturaDatabase");
+			Apri(file);
 
 			Assert.Equal("F", App.SQL.GetS("SELECT Genere FROM Utenti"));
 			Assert.Equal(2, App.SQL.GetL("SELECT Durata_Um FROM Prog_Abbonamenti"));
