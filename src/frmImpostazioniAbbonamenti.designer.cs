@@ -63,6 +63,7 @@ namespace MainProject
             this.btnElimina.TabIndex = 4;
             this.btnElimina.Text = "Elimina";
             this.btnElimina.UseVisualStyleBackColor = true;
+            this.btnElimina.Visible = false;
             this.btnElimina.Click += new System.EventHandler(this.BtnEliminaClick);
             // 
             // btnNuovo

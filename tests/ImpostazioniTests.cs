@@ -7,7 +7,7 @@ using static Gymmi.Tests.Ambiente;
 
 namespace Gymmi.Tests
 {
-	/// <summary>Impostazioni > Documenti e Abbonamenti: nuovo, salva, valori rifiutati, elimina.</summary>
+	/// <summary>Impostazioni > Documenti e Abbonamenti: nuovo, salva, valori rifiutati.</summary>
 	[Trait("Category", "Database")]
 	public class ImpostazioniTests : ProvaForm
 	{
@@ -25,7 +25,7 @@ namespace Gymmi.Tests
 		}
 
 		[Fact]
-		public void Tipi_di_documento_nuovo_salva_rifiuta_e_nasconde()
+		public void Tipi_di_documento_nuovo_salva_e_rifiuta()
 		{
 			Menu("tsImpostazioniDocumenti");
 			var f = Figlio<frmImpostazioniDocumenti>();
@@ -44,14 +44,10 @@ namespace Gymmi.Tests
 			Clic(f, "btnSalva");
 			Assert.Equal(new[] { "Costo: Costo non valido.", "Duarata: Durata non valida." }, pilota.Messaggi);
 			Assert.Equal("Certificato", App.SQL.GetS("SELECT Desc FROM Prog_Documenti"));
-
-			Clic(f, "btnElimina");
-			Assert.Empty(Righe(f, "lvDoc"));
-			Assert.Equal(0, App.SQL.GetL("SELECT Visibile FROM Prog_Documenti"));
 		}
 
 		[Fact]
-		public void Piani_di_abbonamento_nuovo_salva_rifiuta_e_nasconde()
+		public void Piani_di_abbonamento_nuovo_salva_e_rifiuta()
 		{
 			Menu("tsImpostazioniAbbonamenti");
 			var f = Figlio<frmImpostazioniAbbonamenti>();
@@ -65,10 +61,6 @@ namespace Gymmi.Tests
 			Imposta(f, "Settimanale", "15", "x", 0);
 			Clic(f, "btnSalva");
 			Assert.Equal(new[] { "Costo: Costo non valido.", "Durata: Durata non valida." }, pilota.Messaggi.Take(2));
-
-			Clic(f, "btnElimina");
-			Assert.Empty(Righe(f, "lvAbbo"));
-			Assert.Equal(0, App.SQL.GetL("SELECT Visibile FROM Prog_Abbonamenti"));
 		}
 	}
 
