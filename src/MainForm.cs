@@ -613,7 +613,7 @@ namespace MainProject
 
 		/// <summary>
 		/// Fills in the plan's price. For a renewal, it also moves the start date to the previous
-		/// end date.
+		/// end date. The end date is then the start date plus the plan's duration.
 		/// </summary>
 		private void CboAbboDescSelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -634,6 +634,8 @@ namespace MainProject
 				dtAbboDal.Value = App.SQL.GetDT("SELECT Data_Fine FROM Abbonamenti WHERE idAbbonamento=@id AND IDUtente=@idute AND Data_Fine >= @dinizio AND Data_Fine <= @dfine",
 					new SQLiteParameter("id", cbItem.ID), new SQLiteParameter("idute", ID), new SQLiteParameter("dinizio", dineg), new SQLiteParameter("dfine", djad));
 			}
+			// imposto data Al
+			DtAbboDalValueChanged(sender, e);
 		}
 
 		/// <summary>

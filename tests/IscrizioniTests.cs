@@ -91,30 +91,41 @@ namespace Gymmi.Tests
 		}
 
 		[Fact]
-		public void Abbonamento_rinnovo_prezzo_scadenza_cassa_ed_eliminazione()
+		public void Abbonamento_scadenza_dal_piano_rinnovo_cassa_ed_eliminazione()
 		{
 			DateTime fine = DateTime.Today.AddDays(-3);
-			App.SQL.Execute("INSERT INTO Abbonamenti (IDUtente, IDAbbonamento, Data_Inizio, Data_Fine, Note) VALUES (@id, 1, @i, @f, 'vecchio')",
-				new SQLiteParameter("id", utente), new SQLiteParameter("i", fine.AddMonths(-1)), new SQLiteParameter("f", fine));
+			App.SQL.Execute("INSERT INTO Abbonamenti (IDUtente, IDAbbonamento, Data_Inizio, Data_Fine, Note) VALUES (@id, 2, @i, @f, 'vecchio')",
+				new SQLiteParameter("id", utente), new SQLiteParameter("i", fine.AddDays(-7)), new SQLiteParameter("f", fine));
 			Scheda("tabAbbonamenti");
 			Assert.Equal(new[] { "vecchio" }, Elenco("lvAbbo"));
+			var dal = Campo<DateTimePicker>(Utenti, "dtAbboDal");
+			var al = Campo<DateTimePicker>(Utenti, "dtAbboAl");
 
-			Scegli("cboAbboDesc", 2);
-			Assert.Equal("15.00", Campo<TextBoxEx>(Utenti, "txtAbboCosto").Text);
-			Campo<DateTimePicker>(Utenti, "dtAbboDal").Value = new DateTime(2026, 3, 1);
-			Assert.Equal(new DateTime(2026, 3, 8), Campo<DateTimePicker>(Utenti, "dtAbboAl").Value);
-
-			// rinnovo: l'inizio va alla scadenza del precedente, la fine un mese dopo
+			// "Dal" non toccato: la fine viene dalla durata del piano
+			DateTime oggi = dal.Value;
 			Scegli("cboAbboDesc", 1);
 			Assert.Equal("40.00", Campo<TextBoxEx>(Utenti, "txtAbboCosto").Text);
-			Assert.Equal(fine, Campo<DateTimePicker>(Utenti, "dtAbboDal").Value);
-			Assert.Equal(fine.AddMonths(1), Campo<DateTimePicker>(Utenti, "dtAbboAl").Value);
+			Assert.Equal(oggi, dal.Value);
+			Assert.Equal(oggi.AddMonths(1), al.Value);
+			dal.Value = new DateTime(2026, 1, 31);
+			Assert.Equal(new DateTime(2026, 2, 28), al.Value);
+
+			// rinnovo: l'inizio va alla scadenza del precedente, la fine una settimana dopo
+			Scegli("cboAbboDesc", 2);
+			Assert.Equal("15.00", Campo<TextBoxEx>(Utenti, "txtAbboCosto").Text);
+			Assert.Equal(fine, dal.Value);
+			Assert.Equal(fine.AddDays(7), al.Value);
+
+			// di nuovo il mensile: "Dal" resta, la fine è un mese dopo
+			Scegli("cboAbboDesc", 1);
+			Assert.Equal(fine, dal.Value);
+			Assert.Equal(fine.AddMonths(1), al.Value);
 			Scegli("cboAbboPagamento", App.TPAG_BANCOMAT);
 			Campo<TextBoxEx>(Utenti, "txtAbboNote").Text = "nuovo";
 			Clic(Utenti, "btnNuovoAbbonamento");
 
 			Assert.Equal(new[] { "nuovo", "vecchio" }, Elenco("lvAbbo"));
-			Assert.Equal(fine.AddMonths(1), App.SQL.GetDT("SELECT MAX(Data_Fine) FROM Abbonamenti"));
+			Assert.Equal(new[] { fine, fine.AddMonths(1) }, new[] { App.SQL.GetDT("SELECT MAX(Data_Inizio) FROM Abbonamenti"), App.SQL.GetDT("SELECT MAX(Data_Fine) FROM Abbonamenti") });
 			Assert.Equal(new[] { 40f, App.TPAG_BANCOMAT }, App.SQL.GetMF("SELECT Importo, Tipo_Pagamento FROM Cassa WHERE Causale='Mensile'"));
 
 			Campo<ListViewEx>(Utenti, "lvAbbo").Items[0].Selected = true;
