@@ -55,8 +55,10 @@ namespace Gymmi.Tests
 			File.WriteAllText(versione, "99.0.0");
 			Menu("tsAiutoAggiorna");
 			Assert.Equal(File.ReadAllBytes(Path.Combine(server, "www", "dl", "gymmi", "Setup_Gymmi.exe")), File.ReadAllBytes(scaricato));
-			// Mono non avvia il setup (Access denied): l'errore è mostrato e il programma resta aperto
-			Assert.Equal(new[] { "Aggiornamento: Access denied" }, pilota.Messaggi);
+			// il setup sostitutivo è avviato e il programma si chiude per lasciargli il posto
+			Assert.Empty(pilota.Messaggi);
+			Assert.True(App.frmMDI.IsDisposed);
+			Assert.Empty(Application.OpenForms);
 		}
 
 		[Fact]

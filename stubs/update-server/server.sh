@@ -2,7 +2,8 @@
 # Stand-in for the maker's update server: ./server.sh start | stop (as root).
 # start: makes a certificate for updates.example (once), trusts it (update-ca-certificates also
 # updates Mono's store), maps updates.example to 127.0.0.1 in /etc/hosts and serves www/ on
-# 127.0.0.1:443. The version offered is www/dl/gymmi/ver.txt.
+# 127.0.0.1:443. The version offered is www/dl/gymmi/ver.txt; the installer there is built from
+# Setup_Gymmi.cs with mcs when it is missing or older than its source.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 state=/var/lib/gymmi-update-server
@@ -17,6 +18,10 @@ start)
 	if ! cmp -s "$state/updates.example.crt" /usr/local/share/ca-certificates/updates.example.crt; then
 		cp "$state/updates.example.crt" /usr/local/share/ca-certificates/updates.example.crt
 		update-ca-certificates >/dev/null 2>&1
+	fi
+	setup="$here/www/dl/gymmi/Setup_Gymmi.exe"
+	if [ ! -f "$setup" ] || [ "$here/Setup_Gymmi.cs" -nt "$setup" ]; then
+		mcs -out:"$setup" "$here/Setup_Gymmi.cs"
 	fi
 	grep -q ' updates.example$' /etc/hosts || echo '127.0.0.1 updates.example' >> /etc/hosts
 	"$0" stop
