@@ -24,7 +24,7 @@ start)
 		mcs -out:"$setup" "$here/Setup_Gymmi.cs"
 	fi
 	grep -q ' updates.example$' /etc/hosts || echo '127.0.0.1 updates.example' >> /etc/hosts
-	"$0" stop
+	bash "$0" stop
 	python3 "$here/server.py" "$state" >/dev/null 2>&1 &
 	echo $! > "$state/pid"
 	for i in $(seq 50); do
