@@ -220,7 +220,7 @@ namespace MainProject
                 cLog.AddLine("UPDATE: controllo", "");
                 using (System.Net.WebClient client = new System.Net.WebClient())
                 {
-                    string ver = client.DownloadString(url1);
+                    string ver = client.DownloadString(url1).Trim();
                     if (Application.ProductVersion.Equals(ver, StringComparison.InvariantCultureIgnoreCase))
                         // stessa versione => nessun aggiornamento
                     {

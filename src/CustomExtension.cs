@@ -31,10 +31,10 @@ namespace MainProject
 			return dr.IsDBNull(i) ? 0 : Convert.ToInt32(dr.GetValue(i));
 		}
 
-		public static float GetF(this SQLiteDataReader dr, string nome)
+		public static double GetF(this SQLiteDataReader dr, string nome)
 		{
 			int i = dr.GetOrdinal(nome);
-			return dr.IsDBNull(i) ? 0 : Convert.ToSingle(dr.GetValue(i));
+			return dr.IsDBNull(i) ? 0 : Convert.ToDouble(dr.GetValue(i));
 		}
 
 		public static DateTime GetDt(this SQLiteDataReader dr, string nome)

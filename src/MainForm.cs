@@ -131,6 +131,7 @@ namespace MainProject
 						docScad.Add(reader.GetL("IDUTE"), reader.GetS("DESC"));
 					}
 				}
+				reader.Close();
 			}
 			// carico lista documenti in scadenza
 			strSql = @"SELECT Documenti.IDUtente as IDUTE, DESC, strftime('%d-%m-%Y', Max(DATA_FINE)) AS MYSCADENZA
@@ -156,6 +157,7 @@ namespace MainProject
 						docScad.Add(reader.GetL("IDUTE"), reader.GetS("DESC"));
 					}
 				}
+				reader.Close();
 			}
 			// interrogo il DB per caricare la lista utenti
 			strSql = "SELECT IDUtente, Cognome, Nome, Data_Nascita FROM Utenti WHERE Visibile=1 ORDER BY Cognome, Nome";
@@ -362,9 +364,10 @@ namespace MainProject
 					App.CheckUserPath(ID);
 					if (File.Exists(App.PhotoPath(ID)))
 					{
-						using (FileStream fs = new FileStream(App.PhotoPath(ID), FileMode.Open))
+						using (FileStream fs = new FileStream(App.PhotoPath(ID), FileMode.Open, FileAccess.Read))
 						{
-							UteFoto.BackgroundImage = Image.FromStream(fs);
+							// copia in una Bitmap propria, che non usa più il file chiuso qui sotto
+							using (Image img = Image.FromStream(fs)) UteFoto.BackgroundImage = new Bitmap(img);
 							fs.Dispose();
 						}
 					}
@@ -767,9 +770,10 @@ namespace MainProject
 				File.Copy(ofd.FileName, App.PhotoPath(ID), true);
 
 				// carico la foto dell'utente
-				using (FileStream fs = new FileStream(App.PhotoPath(ID), FileMode.Open))
+				using (FileStream fs = new FileStream(App.PhotoPath(ID), FileMode.Open, FileAccess.Read))
 				{
-					UteFoto.BackgroundImage = Image.FromStream(fs);
+					if (UteFoto.BackgroundImage != null) UteFoto.BackgroundImage.Dispose();
+					using (Image img = Image.FromStream(fs)) UteFoto.BackgroundImage = new Bitmap(img);
 				}
 			}
 		}

@@ -33,8 +33,8 @@ namespace MainProject
             App.Debug = args.Contains("--debug");
             String[] files;
             // Pulizia della cartella temporanea con le stampe PDF della sessione precedente
-            files = Directory.GetFiles(Path.GetTempPath(), "*.pdf");
-            // Every PDF in the user's temp folder is removed, not only ones this program created;
+            files = Directory.GetFiles(Path.GetTempPath(), "Stampa_*.pdf");
+            // Only the prints this program names Stampa_00000.pdf, Stampa_00001.pdf... are removed;
             // files still locked by another process are skipped silently.
             foreach (var s in files)
             {

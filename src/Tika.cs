@@ -199,8 +199,10 @@ namespace MainProject
             var zf = new ZipFile(filename);
             // Only the shared-strings table is read. Numbers, dates and formula results stored in
             // the sheet parts are not included, and each distinct string appears only once,
-            // however many cells use it.
+            // however many cells use it. A workbook with no text cells has no such part and gives
+            // empty text.
             var zipEntry = zf.GetEntry(@"xl/sharedStrings.xml");
+            if (zipEntry == null) { zf.Close(); return string.Empty; }
             var zipStream = zf.GetInputStream(zipEntry);
 
             using (XmlReader reader = XmlReader.Create(zipStream))

@@ -226,6 +226,7 @@ namespace MainProject
             }
             catch (Exception ex)
             {
+                if (myReader != null) myReader.Close();
                 if (System.Diagnostics.Debugger.IsAttached) System.Diagnostics.Debugger.Break();
                 cLog.AddLine(ex.Message + "\nSQL=" + command, "SQL:Gmi");
             }
@@ -255,6 +256,7 @@ namespace MainProject
             }
             catch (Exception ex)
             {
+                if (myReader != null) myReader.Close();
                 if (System.Diagnostics.Debugger.IsAttached) System.Diagnostics.Debugger.Break();
                 cLog.AddLine(ex.Message + "\nSQL=" + command, "SQL:Gml");
             }
@@ -284,6 +286,7 @@ namespace MainProject
             }
             catch (Exception ex)
             {
+                if (myReader != null) myReader.Close();
                 if (System.Diagnostics.Debugger.IsAttached) System.Diagnostics.Debugger.Break();
                 cLog.AddLine(ex.Message + "\nSQL=" + command, "SQL:Gmf");
             }
@@ -613,8 +616,8 @@ namespace MainProject
         static public Dictionary<string, double> htDbl = new Dictionary<string, double>();
 
         /// <summary>
-        /// The caches are cleared before the cn test, so loading with no connection leaves every
-        /// setting at its default.
+        /// The caches are cleared before the cn test, so loading with no connection, or a select
+        /// that fails and leaves no reader, leaves every setting at its default.
         /// </summary>
         public void SessionLoad()
         {
@@ -627,6 +630,7 @@ namespace MainProject
             SQLiteDataReader dr = null;
             using (GetReader("SELECT Nome, STR, NUM, LNG, DBL FROM Sessione", ref dr))
             {
+                if (dr == null) return;
                 while (dr.Read())
                 {
                     // Later rows with a name already seen are logged and skipped; the first one

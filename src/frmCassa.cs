@@ -84,8 +84,8 @@ namespace MainProject
         
         void BtnInserisciClick(object sender, EventArgs e)
         {
-            float import = 0;
-            if (!float.TryParse(txtInsImporto.Text, out import))
+            double import = 0;
+            if (!double.TryParse(txtInsImporto.Text, out import))
             {
                 App.ShowError("Importo", "Importo non valido");
                 return;

@@ -123,12 +123,13 @@ namespace MainProject
                 // pic01..pic12 and lbl01..lbl12 and stay direct children of the form.
                 pb = (PictureBox)this.Controls.Find("pic" + (j + 1).ToString("00"), false)[0];
                 u = App.FaListaFoto[lista[i]];
-                using (fs = new FileStream(u.Foto, FileMode.Open))
+                using (fs = new FileStream(u.Foto, FileMode.Open, FileAccess.Read))
                 {
                     // The old image is disposed before being replaced so each page change does not
-                    // leave a GDI image behind.
+                    // leave a GDI image behind. The photo is copied into a Bitmap of its own, which
+                    // does not need the file stream closed below.
                     if (pb.BackgroundImage != null) pb.BackgroundImage.Dispose();
-                    pb.BackgroundImage = Image.FromStream(fs);
+                    using (Image img = Image.FromStream(fs)) pb.BackgroundImage = new Bitmap(img);
                     pb.Tag = u.ID;
                 }
                 lb = (Label)this.Controls.Find("lbl" + (j + 1).ToString("00"), false)[0];

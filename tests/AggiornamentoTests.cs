@@ -43,7 +43,7 @@ namespace Gymmi.Tests
 		[Fact]
 		public void Stessa_versione_nessun_aggiornamento()
 		{
-			File.WriteAllText(versione, Versione);
+			File.WriteAllText(versione, Versione + "\n");
 			Menu("tsAiutoAggiorna");
 			Assert.Equal(new[] { "Aggiornamento: Nessun aggiornamento disponibile." }, pilota.Messaggi);
 			Assert.False(File.Exists(scaricato));

@@ -120,6 +120,10 @@ namespace Gymmi.Tests
 				if (mesi > 0)
 					new SQLiteCommand("INSERT INTO Sessione (Nome, LNG) VALUES ('DeleteSubscriptions', " + mesi + "), ('DeleteCashMovements', " + mesi + ")", cn).ExecuteNonQuery();
 			}
+			// nella cartella temporanea: una stampa della sessione precedente e il PDF di un altro programma
+			string stampa = Path.Combine(Path.GetTempPath(), "Stampa_00042.pdf"), altro = Path.Combine(Path.GetTempPath(), "altro_programma.pdf");
+			File.WriteAllText(stampa, "%PDF");
+			File.WriteAllText(altro, "%PDF");
 
 			Main((f, p, giro) =>
 			{
@@ -134,6 +138,9 @@ namespace Gymmi.Tests
 				Assert.Equal(abbonamenti, new SQLiteCommand("SELECT COUNT(*) FROM Abbonamenti", cn).ExecuteScalar());
 				Assert.Equal(movimenti, new SQLiteCommand("SELECT COUNT(*) FROM Cassa", cn).ExecuteScalar());
 			}
+			Assert.False(File.Exists(stampa));
+			Assert.True(File.Exists(altro));
+			File.Delete(altro);
 		}
 
 		[Fact]
@@ -165,6 +172,12 @@ namespace Gymmi.Tests
 			File.Delete(Log);
 			Assert.False(App.SQL.Execute("SELECT * FROM TabellaCheNonEsiste"));
 			Assert.Contains("TabellaCheNonEsiste", File.ReadAllText(Log));
+
+			// senza la tabella Sessione restano i valori predefiniti
+			App.SQL.Execute("DROP TABLE Sessione");
+			App.SQL.SessionLoad();
+			Assert.Equal("", App.SQL.SessionGetStr("Testo", ""));
+			Assert.Contains("Sessione", File.ReadAllText(Log));
 		}
 	}
 }

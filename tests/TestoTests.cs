@@ -61,6 +61,12 @@ namespace Gymmi.Tests
 		}
 
 		[Fact]
+		public void Foglio_senza_testi_condivisi_testo_vuoto()
+		{
+			Assert.Equal("", TextExtractor.GetText(Zip("numeri.xlsx", "xl/worksheets/sheet1.xml", "<c><v>1</v></c>")));
+		}
+
+		[Fact]
 		public void Altre_estensioni_senza_testo()
 		{
 			File.WriteAllText(File_("prova.txt"), "testo");

@@ -107,6 +107,7 @@ namespace MainProject.Controls
                 {
                     components.Dispose();
                 }
+                if (tim != null) tim.Dispose();
             }
             base.Dispose( disposing );
         }
