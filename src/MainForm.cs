@@ -43,7 +43,7 @@ namespace MainProject
 			lvDocumenti.Columns.Add("Descrizione", 400);
 			dtDocDal.Value = DateTime.Now;
 			dtDocAl.Value = DateTime.Now.AddMonths(12);
-			App.FillCombo("SELECT IDTipoPag, Desc FROM Prog_Tipi_Pagamenti ORDER BY Desc", cboDocPagamenti, "", 1);
+			App.FillCombo("SELECT IDTipoPag, Desc FROM Prog_Tipi_Pagamenti ORDER BY Desc", cboDocPagamenti, "", App.TPAG_CONTANTE);
 			App.FillCombo("SELECT IDTipoDoc, Desc FROM Prog_Documenti ORDER BY Desc", cboDocTipo, "", -1);
 
 			// inizializzazioni terzo tab
@@ -52,7 +52,7 @@ namespace MainProject
 			lvAbbo.Columns.Add("Al", 100);
 			lvAbbo.Columns.Add("Note", 200);
 			App.FillCombo("SELECT IDAbbonamento, Desc FROM Prog_Abbonamenti WHERE Visibile = 1 ORDER BY Desc", cboAbboDesc, "", -1);
-			App.FillCombo("SELECT IDTipoPag, Desc FROM Prog_Tipi_Pagamenti ORDER BY Desc", cboAbboPagamento, "", 1);
+			App.FillCombo("SELECT IDTipoPag, Desc FROM Prog_Tipi_Pagamenti ORDER BY Desc", cboAbboPagamento, "", App.TPAG_CONTANTE);
 
 			// carico attributi utente
 			lblAttr01.Text = App.SQL.SessionGetStr("UserAttribute01Name", "Attr. 1");
@@ -468,7 +468,7 @@ namespace MainProject
 			// validazione tipo pagamento
 			var cbPag = (cboItem)cboDocPagamenti.SelectedItem;
 			// se il pagamento è con borsellino verifico che il saldo sia sufficiente
-			if (cbPag.ID == 4 && App.Borsellino_Residuo(ID) < costo)
+			if (cbPag.ID == App.TPAG_BORSELLINO && App.Borsellino_Residuo(ID) < costo)
 			{
 				App.ShowError("Borsellino", "Il saldo del borsellino non è sufficiente.");
 				return;
@@ -589,7 +589,7 @@ namespace MainProject
 			// validazione tipo pagamento
 			var cbPagamento = (cboItem)cboAbboPagamento.SelectedItem;
 			// se il pagamento è con borsellino verifico che il saldo sia sufficiente
-			if (cbPagamento.ID == 4 && App.Borsellino_Residuo(ID) < costo)
+			if (cbPagamento.ID == App.TPAG_BORSELLINO && App.Borsellino_Residuo(ID) < costo)
 			{
 				App.ShowError("Borsellino", "Il saldo del borsellino non è sufficiente.");
 				return;

@@ -27,7 +27,7 @@ namespace MainProject
             // Ends at 23:59:59 so the inclusive <= test covers the whole day.
             dtAl.Value = new DateTime(d.Year,d.Month,d.Day,23,59,59);
             App.FillCombo("SELECT IDTipoPag, Desc FROM Prog_Tipi_Pagamenti ORDER BY Desc", cboPagamento, "Qualsiasi", 0);
-            App.FillCombo("SELECT IDTipoPag, Desc FROM Prog_Tipi_Pagamenti ORDER BY Desc", cboInsPagamento, "", 1);
+            App.FillCombo("SELECT IDTipoPag, Desc FROM Prog_Tipi_Pagamenti ORDER BY Desc", cboInsPagamento, "", App.TPAG_CONTANTE);
             CaricaElencoMovimenti();
         }
         
