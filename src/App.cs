@@ -143,8 +143,8 @@ namespace MainProject
         {
             if (Borsellino_Residuo(idUtente) < costo)
                 return false;
-            int num = 100;
-            while ((costo > 0) && (num > 0))
+            int tentativi = 100;
+            while ((costo > 0) && (tentativi > 0))
             {
                 long idBorsellino = SQL.GetL("SELECT IDBorsellino FROM Borsellini WHERE idUtente=@id AND Saldo > 0.001", new SQLiteParameter("id", idUtente));
                 float importo = SQL.GetF("SELECT Saldo FROM Borsellini WHERE idBorsellino=@id", new SQLiteParameter("id", idBorsellino));
@@ -160,7 +160,7 @@ namespace MainProject
                     SQL.Execute("UPDATE Borsellini SET Saldo = 0 WHERE idBorsellino=@id", new SQLiteParameter("id", idBorsellino));
                     costo -= importo;
                 }
-                num--;
+                tentativi--;
             }
             return true;
         }
@@ -212,15 +212,15 @@ namespace MainProject
 
         public static void AggiornaSoftware(bool mostraNotifica)
         {
-            string url1 = "https://updates.example/dl/gymmi/ver.txt";
-            string url2 = "https://updates.example/dl/gymmi/Setup_Gymmi.exe";
+            string urlVersione = "https://updates.example/dl/gymmi/ver.txt";
+            string urlSetup = "https://updates.example/dl/gymmi/Setup_Gymmi.exe";
 
             try
             {
                 cLog.AddLine("UPDATE: controllo", "");
                 using (System.Net.WebClient client = new System.Net.WebClient())
                 {
-                    string ver = client.DownloadString(url1).Trim();
+                    string ver = client.DownloadString(urlVersione).Trim();
                     if (Application.ProductVersion.Equals(ver, StringComparison.InvariantCultureIgnoreCase))
                         // stessa versione => nessun aggiornamento
                     {
@@ -236,7 +236,7 @@ namespace MainProject
                         string localFile = Path.Combine(Path.GetTempPath(), "Setup_Gymmi.exe");
                         if (File.Exists(localFile)) File.Delete(localFile);
                         cLog.AddLine("UPDATE: scarico aggiornamento", "");
-                        client.DownloadFile(url2, localFile);
+                        client.DownloadFile(urlSetup, localFile);
                         cLog.AddLine("UPDATE: completato", "");
 
                         // lancio l'aggiornamento

@@ -172,27 +172,27 @@ namespace MainProject
 				// carico il listview con i risultati
 				while (reader.Read())
 				{
-					var subItem = lvUtenti.Items.Add(reader.GetString(1));
-					subItem.SubItems.Add(reader.GetString(2));
+					var item = lvUtenti.Items.Add(reader.GetString(1));
+					item.SubItems.Add(reader.GetString(2));
 					if (reader.IsDBNull(3))
 					{
-						subItem.SubItems.Add("");
+						item.SubItems.Add("");
 					}
 					else
 					{
-						subItem.SubItems.Add(reader.GetDateTime(3).ToString("dd/MM/yyyy"));
+						item.SubItems.Add(reader.GetDateTime(3).ToString("dd/MM/yyyy"));
 					}
 					if (docScad.ContainsKey(reader.GetInt64(0)))
 					{
-						subItem.SubItems.Add(docScad[reader.GetInt64(0)]);
+						item.SubItems.Add(docScad[reader.GetInt64(0)]);
 					}
 					else
 					{
-						subItem.SubItems.Add("");
+						item.SubItems.Add("");
 					}
-					subItem.Tag = reader.GetInt64(0);
+					item.Tag = reader.GetInt64(0);
 					// With MultiSelect off, at most one row matches id and stays selected.
-					subItem.Selected = (id == reader.GetInt64(0));
+					item.Selected = (id == reader.GetInt64(0));
 				}
 				reader.Close();
 				cmd.Dispose();
@@ -436,11 +436,11 @@ namespace MainProject
 			{
 				while (reader.Read())
 				{
-					var subItem = lvDocumenti.Items.Add(reader.GetDateTime(4).ToString("dd-MM-yyyy"));
-					subItem.SubItems.Add(reader.GetDateTime(5).ToString("dd-MM-yyyy"));
-					subItem.SubItems.Add(reader.GetS("DESC") + (reader.GetS("NOTE") == "" ? "" : " - " + reader.GetS("NOTE")));
-					subItem.Tag = reader.GetInt64(0);
-					subItem.Selected = (id == reader.GetInt64(0));
+					var item = lvDocumenti.Items.Add(reader.GetDateTime(4).ToString("dd-MM-yyyy"));
+					item.SubItems.Add(reader.GetDateTime(5).ToString("dd-MM-yyyy"));
+					item.SubItems.Add(reader.GetS("DESC") + (reader.GetS("NOTE") == "" ? "" : " - " + reader.GetS("NOTE")));
+					item.Tag = reader.GetInt64(0);
+					item.Selected = (id == reader.GetInt64(0));
 				}
 				reader.Close();
 				cmd.Dispose();
@@ -551,12 +551,12 @@ namespace MainProject
 			{
 				while (reader.Read())
 				{
-					var subItem = lvAbbo.Items.Add(reader.GetS("DESC"));
-					subItem.SubItems.Add(reader.GetDateTime(2).ToString("dd-MM-yyyy"));
-					subItem.SubItems.Add(reader.GetDateTime(3).ToString("dd-MM-yyyy"));
-					subItem.SubItems.Add(reader.GetS("NOTE"));
-					subItem.Tag = reader.GetInt64(0);
-					subItem.Selected = (id == reader.GetInt64(0));
+					var item = lvAbbo.Items.Add(reader.GetS("DESC"));
+					item.SubItems.Add(reader.GetDateTime(2).ToString("dd-MM-yyyy"));
+					item.SubItems.Add(reader.GetDateTime(3).ToString("dd-MM-yyyy"));
+					item.SubItems.Add(reader.GetS("NOTE"));
+					item.Tag = reader.GetInt64(0);
+					item.Selected = (id == reader.GetInt64(0));
 				}
 				reader.Close();
 				cmd.Dispose();
@@ -629,13 +629,13 @@ namespace MainProject
 
 			// se ci sono delle persone con quell'abbo scaduto, ad esempio ultimo nei 5 dì scorsi, e non ancora rinnovato
 			// precedo la data inizio abbo al giorno di scadenza abbo sopraccitato
-			DateTime dineg = DateTime.Now.AddDays(-5);
-			DateTime djad = DateTime.Now.AddDays(5);
+			DateTime dataInizio = DateTime.Now.AddDays(-5);
+			DateTime dataFine = DateTime.Now.AddDays(5);
 			if (App.SQL.GetL("SELECT COUNT(*) FROM Abbonamenti WHERE idAbbonamento=@id AND IDUtente=@idute AND Data_Fine >= @dinizio AND Data_Fine <= @dfine",
-				new SQLiteParameter("id", cbItem.ID), new SQLiteParameter("idute", ID), new SQLiteParameter("dinizio", dineg), new SQLiteParameter("dfine", djad)) > 0)
+				new SQLiteParameter("id", cbItem.ID), new SQLiteParameter("idute", ID), new SQLiteParameter("dinizio", dataInizio), new SQLiteParameter("dfine", dataFine)) > 0)
 			{
 				dtAbboDal.Value = App.SQL.GetDT("SELECT Data_Fine FROM Abbonamenti WHERE idAbbonamento=@id AND IDUtente=@idute AND Data_Fine >= @dinizio AND Data_Fine <= @dfine",
-					new SQLiteParameter("id", cbItem.ID), new SQLiteParameter("idute", ID), new SQLiteParameter("dinizio", dineg), new SQLiteParameter("dfine", djad));
+					new SQLiteParameter("id", cbItem.ID), new SQLiteParameter("idute", ID), new SQLiteParameter("dinizio", dataInizio), new SQLiteParameter("dfine", dataFine));
 			}
 			// imposto data Al
 			DtAbboDalValueChanged(sender, e);
@@ -766,7 +766,7 @@ namespace MainProject
 
 			if (ofd.ShowDialog() == DialogResult.OK)
 			{
-				// copio l'immagine nella cartella utente col nome fisso photo.jpg
+				// copio l'immagine nella cartella utente col nome fisso foto.jpg
 				File.Copy(ofd.FileName, App.PhotoPath(ID), true);
 
 				// carico la foto dell'utente

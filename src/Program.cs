@@ -25,11 +25,11 @@ namespace MainProject
             CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-US");
             CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("en-US");
             // Scrittura del file "ver.txt", usato per la creazione del setup tramite NSIS
-            String appPath = Path.Combine(Application.StartupPath, "..\\..\\..\\nsis_setup");
+            String setupPath = Path.Combine(Application.StartupPath, "..\\..\\..\\nsis_setup");
             // The version file is written only under a debugger and only when the setup folder
             // exists three levels up, so installed copies never touch it.
-            if (Debugger.IsAttached && Directory.Exists(appPath))
-                File.WriteAllText(Path.Combine(appPath, "ver.txt"), Application.ProductVersion);
+            if (Debugger.IsAttached && Directory.Exists(setupPath))
+                File.WriteAllText(Path.Combine(setupPath, "ver.txt"), Application.ProductVersion);
             App.Debug = args.Contains("--debug");
             String[] files;
             // Pulizia della cartella temporanea con le stampe PDF della sessione precedente

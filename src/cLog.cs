@@ -7,7 +7,7 @@ namespace MainProject
 {
     public static class cLog
     {
-        private static object lock1 = new Object();
+        private static object lockLog = new Object();
         /// <summary>
         /// The Log folder is not created here, so appending fails if it is missing.
         /// </summary>
@@ -16,7 +16,7 @@ namespace MainProject
         public static void Add(String message, String context = "")
         {
             // The lock serializes appends within this process only.
-            lock (lock1)
+            lock (lockLog)
             {
                 // No newline is added, so consecutive calls continue the same line.
                 File.AppendAllText(logFile, (context.Length > 0 ? "[" + context + "] " : "") + message);
@@ -25,7 +25,7 @@ namespace MainProject
 
         public static void AddLine(String message, String context = "")
         {
-            lock (lock1)
+            lock (lockLog)
             {
                 File.AppendAllText(logFile, (context.Length > 0 ? "[" + context + "] " : "") + message + "\r\n");
             }

@@ -84,8 +84,8 @@ namespace MainProject
         
         void BtnInserisciClick(object sender, EventArgs e)
         {
-            double import = 0;
-            if (!double.TryParse(txtInsImporto.Text, out import))
+            double importo = 0;
+            if (!double.TryParse(txtInsImporto.Text, out importo))
             {
                 App.ShowError("Importo", "Importo non valido");
                 return;
@@ -96,7 +96,7 @@ namespace MainProject
                 return;
             }
             App.SQL.Execute("INSERT INTO Cassa (Importo, Causale, Data, IDUtente, Tipo_Pagamento, Data_Umod, Op_Umod) VALUES (@importo, @causale, @data, 0, @pagamento, datetime('now', 'localtime'), @op)",
-                           new SQLiteParameter("importo", import),
+                           new SQLiteParameter("importo", importo),
                            new SQLiteParameter("causale", txtInsCausale.Text),
                            new SQLiteParameter("data", dtInsData.Value),
                            new SQLiteParameter("pagamento", cboInsPagamento.GetId()),

@@ -176,13 +176,13 @@ namespace MainProject
         }
         void MostraUtente(object sender, EventArgs e)
         {
-            long idx;
+            long idUtente;
 
             // Tag stays null until a slot has been filled once, and is 0 after it was cleared;
             // both mean no member.
             if (((PictureBox)sender).Tag == null) return;
-            idx = (long)((PictureBox)sender).Tag;
-            if (idx == 0L) return;
+            idUtente = (long)((PictureBox)sender).Tag;
+            if (idUtente == 0L) return;
             
             // Only one member record window is kept open; the previous one is closed and disposed
             // before the new one is shown.
@@ -192,7 +192,7 @@ namespace MainProject
                 App.frmMain.Dispose();
             }
             
-            App.frmMain             = new MainForm(idx);
+            App.frmMain             = new MainForm(idUtente);
             App.frmMain.MdiParent   = App.frmMDI;
             App.frmMain.Show();
         }
