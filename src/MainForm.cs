@@ -576,8 +576,6 @@ namespace MainProject
 				return;
 			}
 			var cbItem = (cboItem)cboAbboDesc.SelectedItem;
-			// The plan's duration is read here but is not used further in this method.
-			int dur = App.SQL.GetI("SELECT Durata FROM Prog_Abbonamenti WHERE IDAbbonamento=@id", new SQLiteParameter("id", cbItem.ID));
 
 			// validazione costo
 			float costo = 0;
@@ -596,7 +594,7 @@ namespace MainProject
 			}
 
 			// salvo ABBONAMENTO in DB
-			long ins = App.SQL.GetL("INSERT INTO Abbonamenti (IDUtente, idAbbonamento, data_inizio, data_fine, Costo, Note, data_umod, op_umod) VALUES (@idute, @idabbo,  @inizio, @fine, @costo, @note, datetime('now', 'localtime'), @op)",
+			App.SQL.GetL("INSERT INTO Abbonamenti (IDUtente, idAbbonamento, data_inizio, data_fine, Costo, Note, data_umod, op_umod) VALUES (@idute, @idabbo,  @inizio, @fine, @costo, @note, datetime('now', 'localtime'), @op)",
 				new SQLiteParameter("idute", ID),
 				new SQLiteParameter("idabbo", cbItem.ID),
 				new SQLiteParameter("inizio", dtAbboDal.Value),

@@ -681,7 +681,6 @@ namespace MainProject
         /// </summary>
         public void SessionSave()
         {
-            StringBuilder sb = new StringBuilder();
             lock (App.SQL.TranSync)
             {
                 App.SQL.Execute("SAVEPOINT sessionData");
@@ -765,23 +764,23 @@ namespace MainProject
         public string SessionGetStr(string key, string defaultValue)
         {
             if (!htStr.ContainsKey(key)) return defaultValue;
-            return htStr[key].ToString();
+            return htStr[key];
         }
         public int SessionGetInt(string key, int defaultValue)
         {
             if (!htInt.ContainsKey(key)) return defaultValue;
-            return int.Parse(htInt[key].ToString());
+            return htInt[key];
         }
         public bool SessionGetBool(string key, bool defaultValue)
         {
             if (!htInt.ContainsKey(key)) return defaultValue;
             // Only exactly 1 counts as true; any other stored number reads as false.
-            return int.Parse(htInt[key].ToString())==1;
+            return htInt[key] == 1;
         }
         public long SessionGetLong(string key, long defaultValue)
         {
             if (!htLong.ContainsKey(key)) return defaultValue;
-            return long.Parse(htLong[key].ToString());
+            return htLong[key];
         }
         public double SessionGetDbl(string key, double defaultValue)
         {

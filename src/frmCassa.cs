@@ -50,7 +50,7 @@ namespace MainProject
             if (!string.IsNullOrWhiteSpace(txtCausale.Text)) sql += " AND Causale LIKE @causale ";
             sql += " ORDER BY Data ";
             double tot = 0.0;
-            using (SQLiteCommand SL = App.SQL.GetReader(sql, ref RS,
+            using (App.SQL.GetReader(sql, ref RS,
                                                        new SQLiteParameter("inizio", dtDal.Value),
                                                        new SQLiteParameter("fine", dtAl.Value),
                                                        new SQLiteParameter("causale", txtCausale.Text)))

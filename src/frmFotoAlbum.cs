@@ -98,7 +98,7 @@ namespace MainProject
             paginaAttuale   = 0;
             // Ceiling division: 25 photos at 12 per page give 3 pages; 0 photos give 0 pages, so
             // both buttons end up disabled.
-            pagine          = (int)Math.Ceiling((float)totFoto/(float)fotoPerPagina);
+            pagine          = (int)Math.Ceiling((float)totFoto/fotoPerPagina);
 
             btnPrecedente.Enabled = paginaAttuale > 0;
             btnProssima.Enabled   = paginaAttuale < (pagine - 1);            

@@ -46,7 +46,7 @@ namespace MainProject
             string cmd = "SELECT IDAbbonamento, Desc, Costo, Durata, Durata_UM FROM Prog_Abbonamenti " +
                 "WHERE Visibile=1 ORDER BY Desc";
 
-            using (SQLiteCommand sql = App.SQL.GetReader(cmd, ref rd))
+            using (App.SQL.GetReader(cmd, ref rd))
             {
                 while (rd.Read())
                 {
@@ -79,7 +79,7 @@ namespace MainProject
             
             long id = (long)this.lvAbbo.SelectedItems[0].Tag;
 
-            using (SQLiteCommand sql = App.SQL.GetReader(
+            using (App.SQL.GetReader(
                       "SELECT idAbbonamento, Desc, Costo, Durata, Durata_UM FROM Prog_Abbonamenti " +
                       "WHERE Visibile = 1 AND idAbbonamento = @id",
                       ref rd,

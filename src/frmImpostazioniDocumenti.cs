@@ -47,7 +47,7 @@ namespace MainProject
             string cmd = "SELECT IDTipoDoc, Desc, Costo, Durata, Durata_UM, Obbligatorio FROM Prog_Documenti " +
                 "WHERE Visibile=1 ORDER BY Desc";
 
-            using (SQLiteCommand sql = App.SQL.GetReader(cmd, ref rd))
+            using (App.SQL.GetReader(cmd, ref rd))
             {
                 while (rd.Read())
                 {
@@ -82,7 +82,7 @@ namespace MainProject
 
             long id = (long)this.lvDoc.SelectedItems[0].Tag;
 
-            using (SQLiteCommand sql = App.SQL.GetReader(
+            using (App.SQL.GetReader(
                       "SELECT idTipoDoc, Desc, Costo, Durata, Durata_Um, Obbligatorio FROM Prog_Documenti " +
                       "WHERE Visibile = 1 AND idTipoDoc = @id",
                       ref rd,
