@@ -169,8 +169,9 @@ namespace MainProject
 			}
 			using (var cmd = App.SQL.GetReader(strSql, ref reader, new SQLiteParameter("cerca", txtCerca.Text)))
 			{
-				// carico il listview con i risultati
-				while (reader.Read())
+				// carico il listview con i risultati; se la query fallisce, reader e' ancora quello
+				// chiuso dei documenti e la lista resta vuota
+				while (!reader.IsClosed && reader.Read())
 				{
 					var item = lvUtenti.Items.Add(reader.GetString(1));
 					item.SubItems.Add(reader.GetString(2));

@@ -58,6 +58,11 @@ namespace Gymmi.Tests
 			Campo<TextBoxEx>(Utenti, "txtCerca").Text = "Verdi";
 			Clic(Utenti, "btnCercaUtenti");
 			Assert.Equal(new[] { "Verdi" }, Righe().Select(r => r[0]));
+
+			// un testo che MATCH rifiuta lascia la lista vuota e il programma aperto
+			Campo<TextBoxEx>(Utenti, "txtCerca").Text = "\"";
+			Clic(Utenti, "btnCercaUtenti");
+			Assert.Empty(Righe());
 		}
 
 		[Fact]
